@@ -1,0 +1,290 @@
+using System.Data;
+using System.Data.SqlServerCe;
+
+namespace SmartGolfScorecard.Data
+{
+    /// <summary>
+    /// Local store for clubs, their courses (tees) and holes. It is rebuilt in full from the web
+    /// service and read back into typed DataSet tables.
+    /// </summary>
+    internal class Club
+    {
+        /// <summary>
+        /// Counts rows with a non-null ID. Open and query errors propagate, and the -1 start value
+        /// is replaced whenever the query returns.
+        /// </summary>
+        public static int GetClubCount()
+        {
+            int result = -1;
+            using (SqlCeConnection conn = new SqlCeConnection(Connection.Current))
+            {
+                conn.Open();
+                string sql = "SELECT COUNT(ID) FROM Club";
+                using (SqlCeCommand cmd = new SqlCeCommand(sql, conn))
+                {
+                    result = System.Convert.ToInt32(cmd.ExecuteScalar());
+                }
+                conn.Close();
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Replaces all club, course and hole rows with the service data. Returns true only when
+        /// every insert ran; any exception returns false.
+        /// </summary>
+        public static bool SaveClubsData(SmartGolfScorecard.GolfScorecardService.ClubsData clubsData)
+        {
+            try
+            {
+                // Each delete commits on its own connection and its result is ignored, so the
+                // inserts run even if a delete failed. None of this is one transaction: an
+                // exception part-way returns false and keeps the tables emptied, holding only the
+                // rows inserted before it.
+                DeleteAllClubs();
+                DeleteAllCourses();
+                DeleteAllCourseHoles();
+                // One connection serves all three commands. It is closed at the end of each block
+                // because Open on an already open SqlCeConnection throws.
+                using (SqlCeConnection conn = new SqlCeConnection(Connection.Current))
+                {
+                    // Clubs-club table
+                    using (SqlCeCommand cmd = new SqlCeCommand("INSERT INTO Club (ID, Name) VALUES (@ID, @Name)", conn))
+                    {
+                        cmd.Parameters.Add("@ID", SqlDbType.Int);
+                        cmd.Parameters.Add("@Name", SqlDbType.NVarChar, 100);
+                        conn.Open();
+                        // A null Clubs, Courses or CourseHoles collection throws in its foreach
+                        // and ends the save with false.
+                        foreach (SmartGolfScorecard.GolfScorecardService.Club row in clubsData.Clubs)
+                        {
+                            cmd.Parameters["@ID"].Value = row.ID;
+                            cmd.Parameters["@Name"].Value = row.Name;
+                            cmd.ExecuteNonQuery();
+                        }
+                        conn.Close();
+                    }
+
+                    // Courses-course table
+                    using (SqlCeCommand cmd = new SqlCeCommand("INSERT INTO Course (ID, ClubID, Name, Holes, Slope, Rating) VALUES (@ID, @ClubID, @Name, @Holes, @Slope, @Rating)", conn))
+                    {
+                        cmd.Parameters.Add("@ID", SqlDbType.Int);
+                        cmd.Parameters.Add("@ClubID", SqlDbType.Int);
+                        cmd.Parameters.Add("@Name", SqlDbType.NVarChar, 100);
+                        cmd.Parameters.Add("@Holes", SqlDbType.Int);
+                        cmd.Parameters.Add("@Slope", SqlDbType.Int);
+                        cmd.Parameters.Add("@Rating", SqlDbType.Float);
+                        conn.Open();
+                        foreach (SmartGolfScorecard.GolfScorecardService.Course row in clubsData.Courses)
+                        {
+                            // A null Name throws here and ends the save with false. A blank name
+                            // gets a label built from the row so the course list has text to show.
+                            // For example, ID 12, Slope 113, Rating 71.5 gives "12 Slope: 113
+                            // Rating: 71.5". Rating is formatted with the current culture.
+                            if (row.Name.Trim() == string.Empty)
+                            {
+                                row.Name = row.ID.ToString() + " Slope: " + row.Slope.ToString() + " Rating: " + row.Rating.ToString();
+                            }
+                            cmd.Parameters["@ID"].Value = row.ID;
+                            cmd.Parameters["@ClubID"].Value = row.ClubID;
+                            cmd.Parameters["@Name"].Value = row.Name;
+                            cmd.Parameters["@Holes"].Value = row.Holes;
+                            cmd.Parameters["@Slope"].Value = row.Slope;
+                            cmd.Parameters["@Rating"].Value = row.Rating;
+                            cmd.ExecuteNonQuery();
+                        }
+                        conn.Close();
+                    }
+
+                    // CourseHoles-courseHole table
+                    using (SqlCeCommand cmd = new SqlCeCommand("INSERT INTO CourseHole (ID, Hole, Par, Distance, Handicap, CourseID) VALUES (@ID, @Hole, @Par, @Distance, @Handicap, @CourseID)", conn))
+                    {
+                        cmd.Parameters.Add("@ID", SqlDbType.Int);
+                        cmd.Parameters.Add("@CourseID", SqlDbType.Int);
+                        cmd.Parameters.Add("@Hole", SqlDbType.Int);
+                        cmd.Parameters.Add("@Par", SqlDbType.Int);
+                        cmd.Parameters.Add("@Distance", SqlDbType.Int);
+                        cmd.Parameters.Add("@Handicap", SqlDbType.Int);
+                        conn.Open();
+                        foreach (SmartGolfScorecard.GolfScorecardService.CourseHole row in clubsData.CourseHoles)
+                        {
+                            cmd.Parameters["@ID"].Value = row.ID;
+                            cmd.Parameters["@CourseID"].Value = row.CourseID;
+                            cmd.Parameters["@Hole"].Value = row.Hole;
+                            cmd.Parameters["@Par"].Value = row.Par;
+                            cmd.Parameters["@Distance"].Value = row.Distance;
+                            cmd.Parameters["@Handicap"].Value = row.Handicap;
+                            cmd.ExecuteNonQuery();
+                        }
+                        conn.Close();
+                    }
+                }
+
+                return true;
+            }
+            catch (System.Exception)
+            {
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Each DeleteAll method swallows any exception and reports it only as false.
+        /// </summary>
+        public static bool DeleteAllClubs()
+        {
+            try
+            {
+                using (SqlCeConnection conn = new SqlCeConnection(Connection.Current))
+                {
+                    using (SqlCeCommand cmd = new SqlCeCommand("DELETE FROM Club", conn))
+                    {
+                        conn.Open();
+                        cmd.ExecuteNonQuery();
+                        conn.Close();
+                    }
+                }
+                return true;
+            }
+            catch (System.Exception)
+            {
+            }
+            return false;
+        }
+
+        public static bool DeleteAllCourses()
+        {
+            try
+            {
+                using (SqlCeConnection conn = new SqlCeConnection(Connection.Current))
+                {
+                    using (SqlCeCommand cmd = new SqlCeCommand("DELETE FROM Course", conn))
+                    {
+                        conn.Open();
+                        cmd.ExecuteNonQuery();
+                        conn.Close();
+                    }
+                }
+                return true;
+            }
+            catch (System.Exception)
+            {
+            }
+            return false;
+        }
+
+        public static bool DeleteAllCourseHoles()
+        {
+            try
+            {
+                using (SqlCeConnection conn = new SqlCeConnection(Connection.Current))
+                {
+                    using (SqlCeCommand cmd = new SqlCeCommand("DELETE FROM CourseHole", conn))
+                    {
+                        conn.Open();
+                        cmd.ExecuteNonQuery();
+                        conn.Close();
+                    }
+                }
+                return true;
+            }
+            catch (System.Exception)
+            {
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// This and the other Get methods let exceptions propagate. Fill adds to whatever rows the
+        /// table already holds; the table is not cleared here.
+        /// </summary>
+        public static void GetClubs(DS.ClubDataTable table)
+        {
+            using (SqlCeConnection conn = new SqlCeConnection(Connection.Current))
+            {
+                conn.Open();
+                string sql = "SELECT * FROM Club ORDER BY Name";
+                using (SqlCeCommand cmd = new SqlCeCommand(sql, conn))
+                {
+                    using (SqlCeDataAdapter da = new SqlCeDataAdapter(cmd))
+                    {
+                        da.Fill(table);
+                    }
+                }
+                conn.Close();
+            }
+        }
+
+        public static void GetCourses(DS.CourseDataTable table)
+        {
+            using (SqlCeConnection conn = new SqlCeConnection(Connection.Current))
+            {
+                conn.Open();
+                string sql = "SELECT * FROM Course ORDER BY Name";
+                using (SqlCeCommand cmd = new SqlCeCommand(sql, conn))
+                {
+                    using (SqlCeDataAdapter da = new SqlCeDataAdapter(cmd))
+                    {
+                        da.Fill(table);
+                    }
+                }
+                conn.Close();
+            }
+        }
+
+        public static void GetCoursesByClubID(DS.CourseDataTable table, int clubID)
+        {
+            using (SqlCeConnection conn = new SqlCeConnection(Connection.Current))
+            {
+                conn.Open();
+                string sql = "SELECT * FROM Course WHERE ClubID=@ClubID ORDER BY Name";
+                using (SqlCeCommand cmd = new SqlCeCommand(sql, conn))
+                {
+                    cmd.Parameters.AddWithValue("@ClubID", clubID);
+                    using (SqlCeDataAdapter da = new SqlCeDataAdapter(cmd))
+                    {
+                        da.Fill(table);
+                    }
+                }
+                conn.Close();
+            }
+        }
+
+        public static void GetCourseHoles(DS.CourseHoleDataTable table)
+        {
+            using (SqlCeConnection conn = new SqlCeConnection(Connection.Current))
+            {
+                conn.Open();
+                // There is no ORDER BY, so hole rows come back in no guaranteed order.
+                string sql = "SELECT * FROM CourseHole";
+                using (SqlCeCommand cmd = new SqlCeCommand(sql, conn))
+                {
+                    using (SqlCeDataAdapter da = new SqlCeDataAdapter(cmd))
+                    {
+                        da.Fill(table);
+                    }
+                }
+                conn.Close();
+            }
+        }
+
+        public static void GetCourseHolesByCourseID(DS.CourseHoleDataTable table, int courseID)
+        {
+            using (SqlCeConnection conn = new SqlCeConnection(Connection.Current))
+            {
+                conn.Open();
+                string sql = "SELECT * FROM CourseHole WHERE CourseID=@CourseID";
+                using (SqlCeCommand cmd = new SqlCeCommand(sql, conn))
+                {
+                    cmd.Parameters.AddWithValue("@CourseID", courseID);
+                    using (SqlCeDataAdapter da = new SqlCeDataAdapter(cmd))
+                    {
+                        da.Fill(table);
+                    }
+                }
+                conn.Close();
+            }
+        }
+
+    }
+}
