@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using SmartGolfScorecard.Data;
-using SmartGolfScorecard.Data.DS;
+using static SmartGolfScorecard.Data.DS;
 
 namespace SmartGolfScorecard
 {
