@@ -14,9 +14,13 @@ namespace SmartGolfScorecard.GolfScorecardService
     {
         internal const string DataNamespace = "http://schemas.datacontract.org/2004/07/GolfScorecard";
 
+        // Read before the first proxy is made: under Mono, making one swaps in the web
+        // configuration, where the program's appSettings can no longer be read.
+        static readonly string ConfiguredUrl = ConfigurationManager.AppSettings["GolfScorecardServiceUrl"];
+
         public BasicHttpBinding_IGolfScorecardService()
         {
-            Url = ConfigurationManager.AppSettings["GolfScorecardServiceUrl"] ?? "http://scorecard-server.example:7777/always-here";
+            Url = ConfiguredUrl ?? "http://scorecard-server.example:7777/always-here";
         }
 
         [SoapDocumentMethod("http://tempuri.org/IGolfScorecardService/GetMyFriends", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
