@@ -353,7 +353,9 @@ namespace SmartGolfScorecard
                 foreach (SmartGolfScorecard.Data.DS.RoundRow roundrow in roundtable)
                 {
                     // Reload scorecards and details for this round, then recompute Complete, so
-                    // the decision below uses fresh data for each round.
+                    // the decision below uses fresh data for each round. The load appends, so the
+                    // previous round's scorecards are cleared first.
+                    scorecardtable.Clear();
                     SmartGolfScorecard.Data.Scorecard.GetScorecardsRoundID(roundrow.ID, scorecardtable);
                     SmartGolfScorecard.Data.Scorecard.GetScorecardDetail(scorecarddetailtable);
                     SmartGolfScorecard.Data.Scorecard.MarkCompleteScorecards(scorecardtable,scorecarddetailtable);
