@@ -51,9 +51,13 @@ namespace SmartGolfScorecard.Tests
             handled.Add(form);
             FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             if (text != null) Messages.Add((string)text.GetValue(form));
-            if (Dialogs.Count > 0) Dialogs.Dequeue()(form);
-            else if (text != null) form.DialogResult = DialogResult.OK;
-            else { Messages.Add("unexpected " + form.GetType().Name); form.Close(); }
+            Action<Form> handler;
+            if (Dialogs.Count > 0) handler = Dialogs.Dequeue();
+            else if (text != null) handler = Answer(DialogResult.OK);
+            else { Messages.Add("unexpected " + form.GetType().Name); handler = f => f.Close(); }
+            // Run from the window's own queue, not inside this tick: a handler that opens another
+            // dialog needs the timer to answer that one too.
+            form.BeginInvoke(handler, form);
         }
 
         public void Dispose()
