@@ -120,7 +120,7 @@ namespace SmartGolfScorecard.Tests
             Get<ComboBox>(setup, "_clubs").SelectedValue = 1;
             AddGolfer(setup, 1, 12);
             Get<ComboBox>(setup, "_clubs").SelectedValue = 2;
-            Assert.Equal(0, Get<ListView>(setup, "_golfers").Items.Count);
+            Assert.Empty(Get<ListView>(setup, "_golfers").Items);
 
             AddGolfer(setup, 1, 21);
             Click(setup, "_cancelMenuItem");
