@@ -263,17 +263,31 @@ namespace SmartGolfScorecard
         #region Service Interaction
         private void DownloadGolfers()
         {
-            // Create an instance of the web service from IIS
-            GolfScorecardService.BasicHttpBinding_IGolfScorecardService service = new GolfScorecardService.BasicHttpBinding_IGolfScorecardService();
-            // Insert user agent data into the header to prevent 404
-            service.UserAgent = SmartGolfScorecard.Data.Settings.GetUserAgent();
-            // Get the golfer data from the service
-            GolfScorecardService.Golfer[] golfers = service.GetMyFriends();
-
-            // Verify that there is data to work with
-            if (golfers == null)
+            try
             {
-                MessageBox.Show("Could not retrieve Golfer data. Please verify that you GolfScorecard login is entered correctly in the Settings and try again.", "Smart Golf Scorecard");
+                // Create an instance of the web service from IIS
+                GolfScorecardService.BasicHttpBinding_IGolfScorecardService service = new GolfScorecardService.BasicHttpBinding_IGolfScorecardService();
+                // Insert user agent data into the header to prevent 404
+                service.UserAgent = SmartGolfScorecard.Data.Settings.GetUserAgent();
+                // Get the golfer data from the service
+                GolfScorecardService.Golfer[] golfers = service.GetMyFriends();
+
+                // Verify that there is data to work with
+                if (golfers == null)
+                {
+                    MessageBox.Show("Could not retrieve Golfer data. Please verify that you GolfScorecard login is entered correctly in the Settings and try again.", "Smart Golf Scorecard");
+
+                    // Show the status controls
+                    _summaryListView.Visible = true;
+                    _statusPanel.Visible = false;
+                    _activeRoundsLabel.Visible = true;
+
+                    System.Windows.Forms.Cursor.Current = Cursors.Default;
+                    return;
+                }
+
+                // Save that data
+                Data.Golfer.SaveFromService(golfers);
 
                 // Show the status controls
                 _summaryListView.Visible = true;
@@ -281,33 +295,48 @@ namespace SmartGolfScorecard
                 _activeRoundsLabel.Visible = true;
 
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
-                return;
             }
+            catch (Exception ex)
+            {
+                // A network or service failure is shown, and the status controls and cursor are
+                // restored as on the paths above.
+                MessageBox.Show(ex.ToString(), "Smart Golf Scorecard");
 
-            // Save that data
-            Data.Golfer.SaveFromService(golfers);
+                _summaryListView.Visible = true;
+                _statusPanel.Visible = false;
+                _activeRoundsLabel.Visible = true;
 
-            // Show the status controls
-            _summaryListView.Visible = true;
-            _statusPanel.Visible = false;
-            _activeRoundsLabel.Visible = true;
-
-            System.Windows.Forms.Cursor.Current = Cursors.Default;
+                System.Windows.Forms.Cursor.Current = Cursors.Default;
+            }
         }
 
         private void DownloadClubs()
         {
-            // Create an instance of the web service from IIS
-            GolfScorecardService.BasicHttpBinding_IGolfScorecardService service = new GolfScorecardService.BasicHttpBinding_IGolfScorecardService();
-            // Insert user agent data into the header to prevent 404
-            service.UserAgent = SmartGolfScorecard.Data.Settings.GetUserAgent();
-            // Get the club data from the service
-            GolfScorecardService.ClubsData myclubdata = service.GetMyClubs();
-
-            // Verify that there is data to work with
-            if (myclubdata == null)
+            try
             {
-                MessageBox.Show("Could not retrieve Clubs data. Please verify that you GolfScorecard login is entered correctly in the Settings and try again.", "Smart Golf Scorecard");
+                // Create an instance of the web service from IIS
+                GolfScorecardService.BasicHttpBinding_IGolfScorecardService service = new GolfScorecardService.BasicHttpBinding_IGolfScorecardService();
+                // Insert user agent data into the header to prevent 404
+                service.UserAgent = SmartGolfScorecard.Data.Settings.GetUserAgent();
+                // Get the club data from the service
+                GolfScorecardService.ClubsData myclubdata = service.GetMyClubs();
+
+                // Verify that there is data to work with
+                if (myclubdata == null)
+                {
+                    MessageBox.Show("Could not retrieve Clubs data. Please verify that you GolfScorecard login is entered correctly in the Settings and try again.", "Smart Golf Scorecard");
+
+                    // Show the status controls
+                    _summaryListView.Visible = true;
+                    _statusPanel.Visible = false;
+                    _activeRoundsLabel.Visible = true;
+
+                    System.Windows.Forms.Cursor.Current = Cursors.Default;
+                    return;
+                }
+
+                // Save that data
+                Data.Club.SaveClubsData(myclubdata);
 
                 // Show the status controls
                 _summaryListView.Visible = true;
@@ -315,18 +344,19 @@ namespace SmartGolfScorecard
                 _activeRoundsLabel.Visible = true;
 
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
-                return;
             }
+            catch (Exception ex)
+            {
+                // A network or service failure is shown, and the status controls and cursor are
+                // restored as on the paths above.
+                MessageBox.Show(ex.ToString(), "Smart Golf Scorecard");
 
-            // Save that data
-            Data.Club.SaveClubsData(myclubdata);
+                _summaryListView.Visible = true;
+                _statusPanel.Visible = false;
+                _activeRoundsLabel.Visible = true;
 
-            // Show the status controls
-            _summaryListView.Visible = true;
-            _statusPanel.Visible = false;
-            _activeRoundsLabel.Visible = true;
-
-            System.Windows.Forms.Cursor.Current = Cursors.Default;
+                System.Windows.Forms.Cursor.Current = Cursors.Default;
+            }
         }
 
         private void UploadScorecards()

@@ -37,23 +37,29 @@ namespace SmartGolfScorecard.Data
         {
             try
             {
-                // Each delete commits on its own connection and its result is ignored, so the
-                // inserts run even if a delete failed. None of this is one transaction: an
-                // exception part-way returns false and keeps the tables emptied, holding only the
-                // rows inserted before it.
-                DeleteAllClubs();
-                DeleteAllCourses();
-                DeleteAllCourseHoles();
-                // One connection serves all three commands. It is closed at the end of each block
-                // because Open on an already open SqlCeConnection throws.
+                // The deletes and all inserts run in one transaction on one open connection. An
+                // exception part-way returns false before the commit, so the previous clubs,
+                // courses and holes stay.
                 using (SqlCeConnection conn = new SqlCeConnection(Connection.Current))
                 {
+                    conn.Open();
+                    SqlCeTransaction transaction = conn.BeginTransaction();
+                    using (SqlCeCommand cmd = new SqlCeCommand("DELETE FROM Club", conn))
+                    {
+                        cmd.Transaction = transaction;
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "DELETE FROM Course";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "DELETE FROM CourseHole";
+                        cmd.ExecuteNonQuery();
+                    }
+
                     // Clubs-club table
                     using (SqlCeCommand cmd = new SqlCeCommand("INSERT INTO Club (ID, Name) VALUES (@ID, @Name)", conn))
                     {
                         cmd.Parameters.Add("@ID", SqlDbType.Int);
                         cmd.Parameters.Add("@Name", SqlDbType.NVarChar, 100);
-                        conn.Open();
+                        cmd.Transaction = transaction;
                         // A null Clubs, Courses or CourseHoles collection throws in its foreach
                         // and ends the save with false.
                         foreach (SmartGolfScorecard.GolfScorecardService.Club row in clubsData.Clubs)
@@ -62,7 +68,6 @@ namespace SmartGolfScorecard.Data
                             cmd.Parameters["@Name"].Value = row.Name;
                             cmd.ExecuteNonQuery();
                         }
-                        conn.Close();
                     }
 
                     // Courses-course table
@@ -74,7 +79,7 @@ namespace SmartGolfScorecard.Data
                         cmd.Parameters.Add("@Holes", SqlDbType.Int);
                         cmd.Parameters.Add("@Slope", SqlDbType.Int);
                         cmd.Parameters.Add("@Rating", SqlDbType.Float);
-                        conn.Open();
+                        cmd.Transaction = transaction;
                         foreach (SmartGolfScorecard.GolfScorecardService.Course row in clubsData.Courses)
                         {
                             // A null Name throws here and ends the save with false. A blank name
@@ -93,7 +98,6 @@ namespace SmartGolfScorecard.Data
                             cmd.Parameters["@Rating"].Value = row.Rating;
                             cmd.ExecuteNonQuery();
                         }
-                        conn.Close();
                     }
 
                     // CourseHoles-courseHole table
@@ -105,7 +109,7 @@ namespace SmartGolfScorecard.Data
                         cmd.Parameters.Add("@Par", SqlDbType.Int);
                         cmd.Parameters.Add("@Distance", SqlDbType.Int);
                         cmd.Parameters.Add("@Handicap", SqlDbType.Int);
-                        conn.Open();
+                        cmd.Transaction = transaction;
                         foreach (SmartGolfScorecard.GolfScorecardService.CourseHole row in clubsData.CourseHoles)
                         {
                             cmd.Parameters["@ID"].Value = row.ID;
@@ -116,8 +120,9 @@ namespace SmartGolfScorecard.Data
                             cmd.Parameters["@Handicap"].Value = row.Handicap;
                             cmd.ExecuteNonQuery();
                         }
-                        conn.Close();
                     }
+                    transaction.Commit();
+                    conn.Close();
                 }
 
                 return true;

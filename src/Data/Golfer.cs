@@ -50,10 +50,8 @@ namespace SmartGolfScorecard.Data
         {
             try
             {
-                // DeleteAll's result is ignored and it commits before any insert. A null array or
-                // a failed insert therefore returns false with the table emptied or holding only
-                // the rows written so far.
-                DeleteAll();
+                // The delete and the inserts run in one transaction. A null array or a failed
+                // insert returns false before the commit, so the previous golfers stay.
                 using (SqlCeConnection conn = new SqlCeConnection(Connection.Current))
                 {
                     using (SqlCeCommand cmd = new SqlCeCommand("INSERT INTO Golfer (ID, FirstName, LastName) VALUES (@ID, @FirstName, @LastName)", conn))
@@ -62,6 +60,13 @@ namespace SmartGolfScorecard.Data
                         cmd.Parameters.Add("@FirstName", SqlDbType.NVarChar, 100);
                         cmd.Parameters.Add("@LastName", SqlDbType.NVarChar, 100);
                         conn.Open();
+                        SqlCeTransaction transaction = conn.BeginTransaction();
+                        cmd.Transaction = transaction;
+                        using (SqlCeCommand delete = new SqlCeCommand("DELETE FROM Golfer", conn))
+                        {
+                            delete.Transaction = transaction;
+                            delete.ExecuteNonQuery();
+                        }
                         foreach (SmartGolfScorecard.GolfScorecardService.Golfer row in golfers)
                         {
                             cmd.Parameters["@ID"].Value = row.ID;
@@ -69,6 +74,7 @@ namespace SmartGolfScorecard.Data
                             cmd.Parameters["@LastName"].Value = row.LastName;
                             cmd.ExecuteNonQuery();
                         }
+                        transaction.Commit();
                         conn.Close();
                     }
                 }

@@ -29,6 +29,8 @@ namespace System.Data.SqlServerCe
             Inner.Open();
         }
 
+        public SqlCeTransaction BeginTransaction() { return new SqlCeTransaction(Inner.BeginTransaction()); }
+
         public void Close() { Inner.Close(); }
 
         public void Dispose() { Inner.Dispose(); }
@@ -48,6 +50,14 @@ namespace System.Data.SqlServerCe
         }
 
         public SqlCeParameterCollection Parameters { get; private set; }
+
+        SqlCeTransaction transaction;
+
+        public SqlCeTransaction Transaction
+        {
+            get { return transaction; }
+            set { transaction = value; Inner.Transaction = value.Inner; }
+        }
 
         public SqlCeConnection Connection
         {
@@ -69,6 +79,18 @@ namespace System.Data.SqlServerCe
         public object ExecuteScalar() { return Inner.ExecuteScalar(); }
 
         public void Dispose() { Inner.Dispose(); }
+    }
+
+    /// <summary>
+    /// Uncommitted work is rolled back when its connection closes.
+    /// </summary>
+    public sealed class SqlCeTransaction
+    {
+        internal readonly SqliteTransaction Inner;
+
+        internal SqlCeTransaction(SqliteTransaction inner) { Inner = inner; }
+
+        public void Commit() { Inner.Commit(); }
     }
 
     public sealed class SqlCeParameterCollection

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SmartGolfScorecard.Data;
 using Xunit;
@@ -57,6 +58,16 @@ namespace SmartGolfScorecard.Tests
             Club.GetCourseHoles(holes);
             Assert.Equal(36, holes.Count);
             Assert.Empty(Messages);
+
+            // A save that fails part-way, here on a course with no name, keeps what was there.
+            Assert.False(Club.SaveClubsData(new GolfScorecardService.ClubsData {
+                Clubs = new[] { new GolfScorecardService.Club { ID = 7, Name = "Cedar" } },
+                Courses = new[] { new GolfScorecardService.Course { ID = 70, ClubID = 7 } },
+                CourseHoles = new GolfScorecardService.CourseHole[0] }));
+            Assert.Equal(2, Club.GetClubCount());
+            courses.Clear();
+            Club.GetCourses(courses);
+            Assert.Equal(3, courses.Count);
         }
 
         [Fact]
@@ -81,6 +92,36 @@ namespace SmartGolfScorecard.Tests
             DS.RoundDataTable rounds = new DS.RoundDataTable();
             Scorecard.GetRoundsForUpload(rounds);
             Assert.Equal(1, rounds.Count);
+
+            // The Golfers screen saves the service's empty answer; the local golfers stay.
+            Click(Show(new GolferForm()), "_GetGolfersMenuItem");
+            Assert.Equal(2, Golfer.GetGolferCount());
+        }
+
+        [Fact]
+        public void AnUnreachableService_EndsEachDownloadInItsMessage_AndRestoresTheScreen()
+        {
+            Login("golf");
+            SaveGolfersAndClubs();
+            MainForm main = Show(new MainForm());
+            FieldInfo url = typeof(GolfScorecardService.BasicHttpBinding_IGolfScorecardService).GetField("ConfiguredUrl", BindingFlags.NonPublic | BindingFlags.Static);
+            object configured = url.GetValue(null);
+            url.SetValue(null, "http://127.0.0.1:1/always-here");
+            try
+            {
+                Click(main, "_downloadGolfers");
+                Click(main, "_downloadClubs");
+            }
+            finally
+            {
+                url.SetValue(null, configured);
+            }
+
+            Assert.Equal(2, Messages.Count(m => m.StartsWith("System.Net.WebException")));
+            Assert.Equal(2, Messages.Count);
+            Assert.False(Get<Panel>(main, "_statusPanel").Visible);
+            Assert.True(Get<ListView>(main, "_summaryListView").Visible);
+            Assert.Equal(new[] { "2", "2" }, new[] { Get<Label>(main, "_golfers").Text, Get<Label>(main, "_clubs").Text });
         }
 
         [Fact]
