@@ -707,8 +707,9 @@ namespace SmartGolfScorecard
             }
             // CurrentHoleIndex keeps the hole position when the scorer switches golfers. On the
             // first load it is still 0 (the field default), so the first hole is shown. A value of
-            // -1 also falls back to the first hole.
-            _hole.SelectedIndex = CurrentHoleIndex == -1 ? 0 : CurrentHoleIndex;
+            // -1 also falls back to the first hole, and a position past this golfer's course (an
+            // "All" round on courses of different lengths) to its last hole.
+            _hole.SelectedIndex = CurrentHoleIndex == -1 ? 0 : Math.Min(CurrentHoleIndex, _hole.Items.Count - 1);
         }
 
         private void UpdateScorecardDetail()
@@ -909,10 +910,11 @@ namespace SmartGolfScorecard
             if (_score.SelectedIndex == -1) return;
 
             this.UpdateScorecardDetail();
+            this.UpdatePlusMinus();
 
             // The cursor advances through golfers first and then holes. With golfers A and B, the
             // order is hole 1 A, hole 1 B, hole 2 A, and so on. On the last golfer of the last
-            // hole, the form saves but does not move.
+            // hole, the form saves and refreshes the total above but does not move.
             if (_golfer.SelectedIndex + 1 < _golfer.Items.Count)
             {
                 _golfer.SelectedIndex++;

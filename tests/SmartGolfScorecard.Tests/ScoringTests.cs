@@ -43,14 +43,24 @@ namespace SmartGolfScorecard.Tests
                 string next = state();
                 score.SelectedIndex = 3;
                 Click(form, "_saveNextMenuItem");
-                seen = new[] { first, stay, stayColor.Name, next, state(), Get<Label>(form, "_plusMinus").ForeColor.Name };
-                form.Close();
+                string walked = state(), walkedColor = Get<Label>(form, "_plusMinus").ForeColor.Name;
+                try
+                {
+                    // From hole 13 of the 18-hole course to the golfer on the 9-hole one.
+                    hole.SelectedIndex = 12;
+                    golfer.SelectedIndex = 1 - golfer.SelectedIndex;
+                    seen = new[] { first, stay, stayColor.Name, next, walked, walkedColor, state() };
+                }
+                finally
+                {
+                    form.Close();
+                }
             });
             Click(main, "_activeRoundMenuItem");
 
             Assert.Equal(new[] {
                 "Archer, Ann 1 par 4 301 E", "Archer, Ann 1 par 4 301 +2", "Red",
-                "Baker, Ben 1 par 4 301 E", "Archer, Ann 2 par 5 302 -1", "Green" }, seen);
+                "Baker, Ben 1 par 4 301 E", "Archer, Ann 2 par 5 302 -1", "Green", "Baker, Ben 9 par 3 309 E" }, seen);
             DS.ScorecardDataTable cards = new DS.ScorecardDataTable();
             DS.ScorecardDetailDataTable details = new DS.ScorecardDetailDataTable();
             Scorecard.GetActiveScorecards(cards, details);
