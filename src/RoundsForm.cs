@@ -17,6 +17,7 @@ namespace SmartGolfScorecard
         {
             ScorecardForm form = new ScorecardForm();
             form.ShowDialog();
+            form.Dispose();
             LoadData();
         }
 
@@ -29,6 +30,7 @@ namespace SmartGolfScorecard
             ScorecardForm form = new ScorecardForm();
             form.RoundID = new Guid(_Scorecards.Items[_Scorecards.SelectedIndices[0]].Tag.ToString());
             form.ShowDialog();
+            form.Dispose();
             LoadData();
         }
 

@@ -156,7 +156,7 @@ namespace SmartGolfScorecard
 
         private void ScorecardAddGolferForm_Load(object sender, System.EventArgs e)
         {
-            // Any load error is swallowed and leaves one or both lists empty.
+            // A load error is shown and leaves one or both lists empty.
             try
             {
                 // golfer selection
@@ -172,15 +172,18 @@ namespace SmartGolfScorecard
                 this._selectCourse.DisplayMember = "Name";
                 this._selectCourse.ValueMember = "ID";
             }
-            catch (System.Exception)
+            catch (System.Exception err)
             {
+                MessageBox.Show(err.ToString());
             }
         }
 
         private void _addMenuItem_Click(object sender, System.EventArgs e)
         {
             // Needs a selection in both lists, because SelectedItem is cast straight to
-            // DataRowView and its Row is read.
+            // DataRowView and its Row is read. With an empty list Add does nothing, and Cancel
+            // still closes the form.
+            if (this._selectGolfer.SelectedItem == null || this._selectCourse.SelectedItem == null) return;
             this.GolferID = System.Convert.ToInt32(this._selectGolfer.SelectedValue);
             this.GolferName = ((Data.DS.GolferRow)((DataRowView)this._selectGolfer.SelectedItem).Row).FullName;
             this.CourseID = System.Convert.ToInt32(this._selectCourse.SelectedValue);

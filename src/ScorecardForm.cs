@@ -164,6 +164,7 @@ namespace SmartGolfScorecard
                 // Load.
                 roundTable[0].Date = _date.Value;
                 roundTable[0].ClubID = Convert.ToInt32(_clubs.SelectedValue);
+                roundTable[0].Type = _type.Text;
             }
             // scorecard table is updated with new rows having blank guids from the NewScorecardRow method, and need 
             // new guids as well as updated round information

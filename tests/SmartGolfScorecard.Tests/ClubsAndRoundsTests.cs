@@ -103,12 +103,14 @@ namespace SmartGolfScorecard.Tests
                 shown = golfers.Items.Cast<ListViewItem>().Select(i => i.Text + " / " + i.SubItems[1].Text).OrderBy(t => t).ToArray();
                 golfers.Items[golfers.Items.Cast<ListViewItem>().ToList().FindIndex(i => i.Text == "Archer, Ann")].Selected = true;
                 Click(setup, "_removeGolferCourse");
+                Get<ComboBox>(setup, "_type").SelectedIndex = 2;
                 Click(setup, "_saveMenuItem");
             });
             Click(rounds, "_editMenuItem");
 
             Assert.Equal(new[] { "Archer, Ann / White", "Baker, Ben / Gold" }, shown);
             Assert.Equal(new[] { "2 12" }, Cards(round.ID));
+            Assert.Equal(new[] { "Back" }, Rounds().Select(r => r.Type));
             Assert.Equal(new[] { round.ID }, Rounds().Select(r => r.ID));
             Assert.Empty(Messages);
         }
@@ -135,6 +137,13 @@ namespace SmartGolfScorecard.Tests
             Assert.Equal(new[] { "Gold", "White" }, Texts(Get<ComboBox>(add, "_selectCourse")));
             Click(add, "_cancelMenuItem");
             Assert.Equal(new object[] { -1, -1, "", "" }, new object[] { add.GolferID, add.CourseID, add.GolferName, add.CourseName });
+
+            // With no golfer to pick, Add leaves the form open and hands back none.
+            Golfer.DeleteAll();
+            add = Show(new ScorecardAddGolferForm { ClubID = 1 });
+            Click(add, "_addMenuItem");
+            Assert.False(add.IsDisposed);
+            Assert.Equal(-1, add.GolferID);
         }
 
         /// <summary>Picks a golfer and course in the Add Golfer screen that "+" opens.</summary>
