@@ -79,7 +79,9 @@ namespace SmartGolfScorecard.Data
                         cmd.Parameters.Add("@Value", SqlDbType.NVarChar, 100);
                         cmd.Parameters.Add("@Name", SqlDbType.NVarChar, 100);
                         cn.Open();
-                        if (SavePassword == true)
+                        // The first save inserts the password row even when it is unchanged, so
+                        // that later saves find a row to update.
+                        if (SavePassword == true || Loaded == false)
                         {
                             cmd.Parameters["@Value"].Value = AdminPassword;
                             cmd.Parameters["@Name"].Value = "AdminPassword";
@@ -89,6 +91,7 @@ namespace SmartGolfScorecard.Data
                         cmd.Parameters["@Name"].Value = "AdminUsername";
                         cmd.ExecuteNonQuery();
                         cn.Close();
+                        Loaded = true;
                     }
                 }
                 return (true);

@@ -56,6 +56,22 @@ namespace SmartGolfScorecard.Tests
         }
 
         [Fact]
+        public void Settings_APasswordLeftBlankAtFirst_IsStoredWhenEnteredLater()
+        {
+            SettingsForm form = Show(new SettingsForm());
+            Get<TextBox>(form, "_AdminUsername").Text = "demo";
+            Click(form, "_OK");
+            form = Show(new SettingsForm());
+            Get<TextBox>(form, "_AdminPassword").Text = "golf";
+            Click(form, "_OK");
+
+            Settings.AdminUsername = Settings.AdminPassword = string.Empty;
+            Settings.Load();
+            Assert.Equal(HelperClass.EncodePassword("golf"), Settings.AdminPassword);
+            Assert.Empty(Messages);
+        }
+
+        [Fact]
         public void Settings_AFailedSave_ShowsItsMessage_AndKeepsTheFormOpen()
         {
             string file = new System.Uri(typeof(MainForm).Assembly.CodeBase).LocalPath;
