@@ -276,32 +276,20 @@ namespace SmartGolfScorecard
                 if (golfers == null)
                 {
                     MessageBox.Show("Could not retrieve Golfer data. Please verify that you GolfScorecard login is entered correctly in the Settings and try again.", "Smart Golf Scorecard");
-
-                    // Show the status controls
-                    _summaryListView.Visible = true;
-                    _statusPanel.Visible = false;
-                    _activeRoundsLabel.Visible = true;
-
-                    System.Windows.Forms.Cursor.Current = Cursors.Default;
                     return;
                 }
 
                 // Save that data
                 Data.Golfer.SaveFromService(golfers);
-
-                // Show the status controls
-                _summaryListView.Visible = true;
-                _statusPanel.Visible = false;
-                _activeRoundsLabel.Visible = true;
-
-                System.Windows.Forms.Cursor.Current = Cursors.Default;
             }
             catch (Exception ex)
             {
-                // A network or service failure is shown, and the status controls and cursor are
-                // restored as on the paths above.
+                // A network or service failure is shown instead of ending the program.
                 MessageBox.Show(ex.ToString(), "Smart Golf Scorecard");
-
+            }
+            finally
+            {
+                // Show the status controls
                 _summaryListView.Visible = true;
                 _statusPanel.Visible = false;
                 _activeRoundsLabel.Visible = true;
@@ -325,32 +313,20 @@ namespace SmartGolfScorecard
                 if (myclubdata == null)
                 {
                     MessageBox.Show("Could not retrieve Clubs data. Please verify that you GolfScorecard login is entered correctly in the Settings and try again.", "Smart Golf Scorecard");
-
-                    // Show the status controls
-                    _summaryListView.Visible = true;
-                    _statusPanel.Visible = false;
-                    _activeRoundsLabel.Visible = true;
-
-                    System.Windows.Forms.Cursor.Current = Cursors.Default;
                     return;
                 }
 
                 // Save that data
                 Data.Club.SaveClubsData(myclubdata);
-
-                // Show the status controls
-                _summaryListView.Visible = true;
-                _statusPanel.Visible = false;
-                _activeRoundsLabel.Visible = true;
-
-                System.Windows.Forms.Cursor.Current = Cursors.Default;
             }
             catch (Exception ex)
             {
-                // A network or service failure is shown, and the status controls and cursor are
-                // restored as on the paths above.
+                // A network or service failure is shown instead of ending the program.
                 MessageBox.Show(ex.ToString(), "Smart Golf Scorecard");
-
+            }
+            finally
+            {
+                // Show the status controls
                 _summaryListView.Visible = true;
                 _statusPanel.Visible = false;
                 _activeRoundsLabel.Visible = true;
