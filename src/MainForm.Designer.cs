@@ -10,7 +10,7 @@ namespace SmartGolfScorecard
         private System.Windows.Forms.MenuItem _activeRoundMenuItem;
         private System.Windows.Forms.MenuItem m_mainMenuItem;
         private System.Windows.Forms.MenuItem _ClubsMenuItem;
-        private System.Windows.Forms.MenuItem menuItem7;
+        private System.Windows.Forms.MenuItem _GolferMenuItem;
         private System.Windows.Forms.MenuItem _roundsMenuItem;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label _activeRoundsLabel;
@@ -61,7 +61,7 @@ namespace SmartGolfScorecard
             this._activeRoundMenuItem = new System.Windows.Forms.MenuItem();
             this.m_mainMenuItem = new System.Windows.Forms.MenuItem();
             this._ClubsMenuItem = new System.Windows.Forms.MenuItem();
-            this.menuItem7 = new System.Windows.Forms.MenuItem();
+            this._GolferMenuItem = new System.Windows.Forms.MenuItem();
             this._roundsMenuItem = new System.Windows.Forms.MenuItem();
             this._SettingsMenuItem = new System.Windows.Forms.MenuItem();
             this._separatorMenuItem = new System.Windows.Forms.MenuItem();
@@ -102,7 +102,7 @@ namespace SmartGolfScorecard
             // m_mainMenuItem
             // 
             this.m_mainMenuItem.MenuItems.Add(this._ClubsMenuItem);
-            this.m_mainMenuItem.MenuItems.Add(this.menuItem7);
+            this.m_mainMenuItem.MenuItems.Add(this._GolferMenuItem);
             this.m_mainMenuItem.MenuItems.Add(this._roundsMenuItem);
             this.m_mainMenuItem.MenuItems.Add(this._SettingsMenuItem);
             this.m_mainMenuItem.MenuItems.Add(this._separatorMenuItem);
@@ -114,10 +114,10 @@ namespace SmartGolfScorecard
             this._ClubsMenuItem.Text = "Clubs";
             this._ClubsMenuItem.Click += new System.EventHandler(this._ClubsMenuItem_Click);
             // 
-            // menuItem7
+            // _GolferMenuItem
             // 
-            this.menuItem7.Text = "Golfers";
-            this.menuItem7.Click += new System.EventHandler(this._GolferMenuItem_Click);
+            this._GolferMenuItem.Text = "Golfers";
+            this._GolferMenuItem.Click += new System.EventHandler(this._GolferMenuItem_Click);
             // 
             // _roundsMenuItem
             // 
