@@ -207,8 +207,6 @@ namespace SmartGolfScorecard
             // refresh the screen
             Refresh();
 
-            // Invoking on a control from its own UI thread runs the delegate synchronously, so the
-            // count below is read only after the download has finished.
             myDelegate = new TestDelegate(DownloadGolfers);
             // The download runs synchronously on the UI thread. The golfer count below is read
             // only after it has finished.
