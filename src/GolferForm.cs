@@ -47,6 +47,7 @@ namespace SmartGolfScorecard
                 // Friends are saved locally first, then the list is reloaded from the local store
                 // rather than from the service result.
                 Data.Golfer.SaveFromService(myGolfer);
+                golfer.Clear();
                 Data.Golfer.GetGolfers(golfer);
                 _GroupGolfers.Refresh();
             }

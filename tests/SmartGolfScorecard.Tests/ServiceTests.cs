@@ -33,8 +33,10 @@ namespace SmartGolfScorecard.Tests
         public void GolfersScreen_GetGolfers_ListsThemAsLastFirst()
         {
             Login("golf");
+            // A golfer stored locally that the service no longer returns.
+            Golfer.SaveFromService(new[] { new GolfScorecardService.Golfer { ID = 99, FirstName = "Xtra", LastName = "Person" } });
             GolferForm form = Show(new GolferForm());
-            Assert.Empty(Texts(Get<ListBox>(form, "_GroupGolfers")));
+            Assert.Equal(new[] { "Person, Xtra" }, Texts(Get<ListBox>(form, "_GroupGolfers")));
 
             Click(form, "_GetGolfersMenuItem");
 
